@@ -98,7 +98,7 @@ namespace SilverlightApplication1
             sm2.SeriesDefinition = new Telerik.Windows.Controls.Charting.LineSeriesDefinition()
             {
                 ItemLabelFormat = "#STSUM"
-            }; ;
+            };
             sm2.LegendLabel = "Value2";
             sm2.ItemMappings.Add(new Telerik.Windows.Controls.Charting.ItemMapping("Value2", Telerik.Windows.Controls.Charting.DataPointMember.YValue));
             sm2.ItemMappings.Add(new Telerik.Windows.Controls.Charting.ItemMapping("Name", Telerik.Windows.Controls.Charting.DataPointMember.XCategory));
@@ -137,7 +137,7 @@ namespace SilverlightApplication1
             sm2.SeriesDefinition = new Telerik.Windows.Controls.Charting.LineSeriesDefinition()
             {
                 ItemLabelFormat = "#STSUM"
-            }; ;
+            };
             sm2.LegendLabel = "Value2";
             sm2.ItemMappings.Add(new Telerik.Windows.Controls.Charting.ItemMapping("Value2", Telerik.Windows.Controls.Charting.DataPointMember.YValue));
             sm2.ItemMappings.Add(new Telerik.Windows.Controls.Charting.ItemMapping("Name", Telerik.Windows.Controls.Charting.DataPointMember.XCategory));
